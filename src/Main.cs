@@ -7,6 +7,9 @@ using System.Windows.Forms;
 
 public partial class Main : Script
 {
+    private WeaponHash[] CompatibleWeapons;
+    private Prop WeaponOnBack;
+
     /// <summary>
     /// Sets the weapon list and runs OnTick every frame; the copy on the back is kept in
     /// WeaponOnBack between ticks.
