@@ -1,5 +1,5 @@
 // Plays the host's part: creates the script, runs a frame for each weapon named, in which the
-// player takes it, and prints the world's entities.
+// player takes it (Vehicle: gets in, no weapon object), and prints the world's entities.
 using GTA;
 using System;
 
@@ -11,13 +11,14 @@ class Program
         var weapons = Game.Player.Character.Weapons;
         foreach (var name in args)
         {
-            var weapon = (WeaponHash)Enum.Parse(typeof(WeaponHash), name);
+            var weapon = name == "Vehicle" ? weapons.Current.Hash : (WeaponHash)Enum.Parse(typeof(WeaponHash), name);
             Script.Waiting = () => weapons.Current.Hash = weapon;
             script.RunFrame();
             weapons.Current.Hash = weapon;
+            weapons.CurrentWeaponObject = name == "Vehicle" ? null : new Prop { Model = name };
             Console.WriteLine(name);
             foreach (var e in World.Entities)
-                Console.WriteLine($" {e.Model} on {e.AttachedTo.Model} {(Bone)e.AttachedBone} {e.Offset} {e.Rotation}");
+                Console.WriteLine($" {e.Model} on {e.AttachedTo.Model} {(Bone)e.AttachedBone}");
         }
     }
 }

@@ -55,7 +55,9 @@ public partial class Main : Script
         if (!CompatibleWeapons.Contains(previousWeapon)) return;
         // The model is read before the pause because the held weapon object may be gone once the
         // switch has happened.
+        if (Game.Player.Character.Weapons.CurrentWeaponObject == null) return;
         var previousWeaponModel = Game.Player.Character.Weapons.CurrentWeaponObject.Model;
+        if (Function.Call<bool>(Hash.DOES_ENTITY_EXIST, WeaponOnBack) && WeaponOnBack.Model == previousWeaponModel) { WeaponOnBack.Delete(); }
         // The 200 ms pause is what detects a switch: the hash read before it is compared with the
         // one read after, so a switch has to finish within that window to be noticed.
         Script.Wait(200);

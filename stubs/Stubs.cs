@@ -1,5 +1,5 @@
 // Stand-in for GTA V and ScriptHookVDotNet v2: what src/Main.cs calls, over a plain world, and the
-// host's part (RunFrame, Waiting).
+// host's RunFrame and Waiting.
 using System;
 using System.Collections.Generic;
 
@@ -9,7 +9,6 @@ namespace GTA.Math
     {
         public float X, Y, Z;
         public Vector3(float x, float y, float z) { X = x; Y = y; Z = z; }
-        public override string ToString() => $"({X}, {Y}, {Z})";
     }
 }
 
@@ -55,7 +54,7 @@ namespace GTA
     public class Entity
     {
         public string Model;
-        public Vector3 Position, Offset, Rotation;
+        public Vector3 Position;
         public Entity AttachedTo;
         public int AttachedBone;
 
@@ -65,8 +64,6 @@ namespace GTA
         {
             AttachedTo = entity;
             AttachedBone = bone;
-            Offset = offset;
-            Rotation = rotation;
         }
     }
 
@@ -77,7 +74,7 @@ namespace GTA
     public class WeaponCollection
     {
         public Weapon Current = new Weapon();
-        public Prop CurrentWeaponObject => new Prop { Model = Current.Hash.ToString() };
+        public Prop CurrentWeaponObject;
     }
 
     public class Ped : Entity
